@@ -16,7 +16,6 @@ public class DeathMenu : MonoBehaviour
 
     public void ActivateDeath()
     {
-        // Time.timeScale is global and stays 0 across scene loads until something sets it again.
         Time.timeScale = 0;
         deathMenu.SetActive(true);
     }
@@ -24,6 +23,7 @@ public class DeathMenu : MonoBehaviour
     public void RetryButton()
     {
         AudioManager.Instance.PlaySFX("Button", 1f);
+        Time.timeScale = 1;
         // Reloads whichever scene is active, by build index.
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
     }
@@ -31,6 +31,7 @@ public class DeathMenu : MonoBehaviour
     public void BackToButton()
     {
         AudioManager.Instance.PlaySFX("Button", 1f);
+        Time.timeScale = 1;
         SceneManager.LoadScene("MainMenu");
     }
 }

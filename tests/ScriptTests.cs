@@ -64,9 +64,10 @@ public class ScriptTests
         death.ActivateDeath();
         Assert.True(Time.timeScale == 0 && deathPanel.activeSelf);
         death.RetryButton();
-        Assert.Null(GameObject.Find("DeathPanel"));
+        Assert.True(GameObject.Find("DeathPanel") == null && Time.timeScale == 1);
+        death.ActivateDeath();
         death.BackToButton();
-        Assert.Equal("MainMenu: Button Button", $"{SceneManager.GetActiveScene().name}: {Sounds()}");
+        Assert.Equal("MainMenu: Button Button, 1", $"{SceneManager.GetActiveScene().name}: {Sounds()}, {Time.timeScale}");
     }
 
     [Fact]
