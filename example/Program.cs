@@ -1,4 +1,4 @@
-// Stands in for the Unity editor and the scenes: builds the objects, sets their fields, sends the messages.
+// Stands in for the Unity editor and the scenes.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -69,7 +69,7 @@ public static class Editor
         bullet = Add<Bullet>(shot, "bulletForceFwd", 20f, "bulletForceUp", 2f, "power", 10, "scale", new Vector3(2, 2, 2));
         GameObject enemy = Add<EnemyAiTutorial>(new("Enemy") { tag = "Enemy" }, "health", 10).gameObject;
         new GameObject("Player") { layer = 3 };
-        Pickup pickup = Add<Pickup>(new("Pickup") { transform = { position = new(1, 0, 0) } }, "minWeight", 5, "maxWeight", 10, "range", 2f, "playerLayer", (LayerMask)(1 << 3));
+        Pickup pickup = Add<Pickup>(new("Pickup") { transform = { position = new(1, 0, 0) } }, "minWeight", 5, "maxWeight", 10, "range", 2f, "playerLayer", new LayerMask(8));
         deathPanel = new("DeathPanel");
         death = Add<DeathMenu>(new("DeathMenu"), "deathMenu", deathPanel);
         playerUI.UpdateBullets();

@@ -10,7 +10,7 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.EventSystems
 {
-    public class PointerEventData { }
+    public class PointerEventData;
 
     public interface IPointerEnterHandler
     {

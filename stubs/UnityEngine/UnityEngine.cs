@@ -1,14 +1,11 @@
-// A stand-in for the Unity engine: only the members that the scripts call.
+// A stand-in for the Unity engine.
 using System.Reflection;
 
 namespace UnityEngine;
 
-public class SerializeField : Attribute { }
+public class SerializeField : Attribute;
 
-public class RequireComponent : Attribute
-{
-    public RequireComponent(Type type) { }
-}
+public class RequireComponent(Type type) : Attribute;
 
 public class Object
 {
@@ -68,12 +65,12 @@ public class Component : Object
     public T GetComponent<T>() => gameObject.GetComponent<T>();
 }
 
-public class MonoBehaviour : Component { }
+public class MonoBehaviour : Component;
 
 public class Transform
 {
     public Transform parent;
-    public Vector3 position, localScale = new(1, 1, 1), forward = new(0, 0, 1), up = new(0, 1, 0), right = new(1, 0, 0);
+    public Vector3 position, localScale, forward = new(0, 0, 1), up = new(0, 1, 0), right = new(1, 0, 0);
 }
 
 public record struct Vector3(float x, float y, float z)
@@ -102,7 +99,7 @@ public class Animator : Component
     public bool GetBool(string name) => triggers.Contains(name);
 }
 
-public class AudioClip : Object { }
+public class AudioClip : Object;
 
 public class AudioSource : Component
 {
@@ -141,10 +138,7 @@ public static class Input
     public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
 }
 
-public record struct LayerMask(int value)
-{
-    public static implicit operator LayerMask(int value) => new(value);
-}
+public record struct LayerMask(int value);
 
 public static class Physics
 {
