@@ -23,17 +23,19 @@ public class ScriptTests
     }
 
     [Fact]
-    public void BulletHitsEnemyAndBoss()
+    public void BulletHitsEnemyBossAndWall()
     {
         Level();
         bullet.gameObject.SendMessage("OnCollisionEnter", new Collision(Add<MotherNuture>(new("Boss") { tag = "Boss" }, "health", 10).gameObject));
-        Assert.Null(GameObject.Find("Enemy") ?? GameObject.Find("Boss") ?? GameObject.Find("Bullet"));
+        new GameObject("Shot").AddComponent<Bullet>().gameObject.SendMessage("OnCollisionEnter", new Collision(new("Wall")));
+        Assert.Null(GameObject.Find("Enemy") ?? GameObject.Find("Boss") ?? GameObject.Find("Bullet") ?? GameObject.Find("Shot"));
     }
 
     [Fact]
     public void PickupGivesAmmoAndHealth()
     {
         Level();
+        Add<Pickup>(new("Far") { transform = { position = new(1, 0, 0) } }, "playerLayer", new LayerMask(8)).gameObject.SendMessage("Update");
         Assert.True(Gun.currentAmmo is >= 5 and < 10 && PlayerHealth.currentHealth == 5 && GameObject.Find("Pickup") == null);
     }
 
