@@ -53,8 +53,7 @@ public class GameObject : Object
 
     static void Send(Component component, string methodName, object value)
     {
-        BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        component.GetType().GetMethod(methodName, flags)?.Invoke(component, value == null ? null : [value]);
+        component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, value == null ? null : [value]);
     }
 }
 
