@@ -55,7 +55,7 @@ public class ScriptTests
         menu.BackButton();
         menu.StartButton();
         menu.QuitGameButton();
-        Assert.True(mainMenu.activeSelf && !Application.isPlaying);
+        Assert.True(mainMenu.activeSelf && !Application.isPlaying && GameObject.Find("UIManager") != null);
         Assert.Equal("Level 1: Button Button Button", $"{SceneManager.GetActiveScene().name}: {Sounds()}");
     }
 
