@@ -20,8 +20,8 @@ public class PlayerUI : MonoBehaviour
 
     public void UpdateBullets()
     {
-        // The float casts stop integer division; 3 of 10 gives 0.3, not 0. A maxWeight of 0 gives
+        // The float cast stops integer division; 3 of 10 gives 0.3, not 0. A maxWeight of 0 gives
         // infinity or NaN.
-        bulletSlider.value = (float)WeightManager.Instance.currentWeight / (float)WeightManager.Instance.maxWeight;
+        bulletSlider.value = (float)WeightManager.Instance.currentWeight / WeightManager.Instance.maxWeight;
     }
 }
